@@ -1,0 +1,12 @@
+using System;
+using System.Xml.Serialization;
+[Serializable]
+public class AssetMain
+{
+	/// <summary>
+	/// Byte limits ids to 0–255, so at most 256 distinct entries.
+	/// </summary>
+	public Byte id;
+	public String assetName;
+
+}
