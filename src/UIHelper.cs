@@ -70,6 +70,7 @@ public class UIHelper : MonoBehaviour
 
     public void GarageButton()
     {
+        Singleton<MnLoader>.ins.LoadLevel("3_Garage", true);
     }
 
     public void SettingsButton()

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MnFacebook : MonoBehaviour {
+  public void Login () {
+    Debug.Log(SignIn.LogIn() ? "Facebook: signed in" : "Facebook: sign-in refused");
+  }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class MnSettings : MonoBehaviour {
+  public GameObject settingsWindow;
+}
