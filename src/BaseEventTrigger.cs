@@ -1,11 +1,11 @@
-/// <summary>
-/// Hiding: none.
-/// </summary>
-public class BaseEventTrigger : UnityEngine.MonoBehaviour {
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class BaseEventTrigger : MonoBehaviour {
   public float delayTime;
 
-  public System.Collections.Generic.List<EventDelegate> onCall = new System.Collections.Generic.List<EventDelegate>
-      ();
+  public List<EventDelegate> onCall = new List<EventDelegate>();
 
   /// <summary>
   /// Each call starts a separate coroutine, so overlapping calls each run onCall once.
@@ -14,7 +14,7 @@ public class BaseEventTrigger : UnityEngine.MonoBehaviour {
     StartCoroutine(DelayedCall());
   }
 
-  System.Collections.IEnumerator DelayedCall() {
+  IEnumerator DelayedCall() {
     yield return StartCoroutine(CoroutineUtils.WaitForUnscaledSeconds(delayTime));
 
     EventDelegate.Execute(onCall);
