@@ -15,7 +15,7 @@ public class FloatingUI : MonoBehaviour {
   }
 
   void Follow () {
-    viewPos = Camera.main.WorldToViewportPoint(target.transform.position);
+    viewPos = Camera.main.WorldToViewportPoint(target.position);
     // Behind the camera, x is mirrored and y is pushed to an edge.
     if (viewPos.z < 0) {
       viewPos.x = 1 - viewPos.x;
